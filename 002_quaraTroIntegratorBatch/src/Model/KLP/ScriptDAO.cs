@@ -1,0 +1,52 @@
+using Dapper;
+using quaraTro.Integrator.Batch.Utils;
+using Microsoft.Data.SqlClient;
+using System.Linq;
+
+namespace quaraTro.Integrator.Batch.Model.KLP
+{
+    /// <summary>
+    /// Helpers that check for a table and run setup scripts. Any exception becomes false, so
+    /// callers get no error details.
+    /// </summary>
+    public class ScriptDAO
+    {
+        public static bool ValidateExists(string tablename)
+        {
+            try
+            {
+                var conexao = Conexao.MySqlConnection();
+                {
+                    // information_schema.tables is searched on table_name only, so a table with
+                    // this name in any schema visible to the connection counts as present.
+                    string Query = "SELECT 1 FROM information_schema.tables WHERE table_name = @tablename";
+                    return conexao.Query<bool>(Query, new { tablename }).FirstOrDefault();
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Runs the script text as given and returns true if it did not throw.
+        /// </summary>
+        public static bool Execute(string Script)
+        {
+            try
+            {
+                var conexao = Conexao.MySqlConnection();
+                {
+                    string Query = Script;
+                    conexao.Execute(Query);
+                    return true;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}
