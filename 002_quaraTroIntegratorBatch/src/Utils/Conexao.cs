@@ -10,11 +10,11 @@ namespace quaraTro.Integrator.Batch.Utils
         /// </summary>
         public static MySqlConnection MySqlConnection()
         {
-            String Dbhost = "localhost";
-            String Dbport = "36189";
-            String Dbuser = "root";
-            String Dbpass = "YOUR_DB_PASSWORD";
-            String Dbdatabase = "srdb";
+            String Dbhost = Variables.Dbhost;
+            String Dbport = Variables.Dbport;
+            String Dbuser = Variables.Dbuser;
+            String Dbpass = Variables.Dbpass;
+            String Dbdatabase = Variables.Dbdatabase;
 
             // The values are joined as they are, so a ';' in any of them would split the
             // connection string.

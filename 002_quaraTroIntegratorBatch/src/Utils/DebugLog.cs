@@ -26,7 +26,7 @@ namespace quaraTro.Integrator.Batch.Utils
             // disposed at the end of the using block.
             var config = new ConfigurationBuilder()
             .SetBasePath(Directory.GetCurrentDirectory())
-            .AddJsonFile("appsettings.json", optional: true, reloadOnChange: true)
+            .AddJsonFile("appsettings.json", optional: true, reloadOnChange: false)
             .Build();
 
             var servicesProvider = new ServiceCollection()
@@ -62,7 +62,7 @@ namespace quaraTro.Integrator.Batch.Utils
 
             var config = new ConfigurationBuilder()
             .SetBasePath(Directory.GetCurrentDirectory())
-            .AddJsonFile("appsettings.json", optional: true, reloadOnChange: true)
+            .AddJsonFile("appsettings.json", optional: true, reloadOnChange: false)
             .Build();
 
             var servicesProvider = new ServiceCollection()

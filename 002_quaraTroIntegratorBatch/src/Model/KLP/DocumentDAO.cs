@@ -1,6 +1,6 @@
 using Dapper;
 using quaraTro.Integrator.Batch.Utils;
-using Microsoft.Data.SqlClient;
+using MySqlConnector;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,10 +37,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return -1;
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return -1;
             }
@@ -62,10 +62,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                 iReturn = row.max_id;
                 return iReturn;
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return 0;
             }
@@ -102,10 +102,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return false;
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return false;
             }
@@ -123,10 +123,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                 List<ExamesPendentesModel> rows = conn.Query<ExamesPendentesModel>(SQL).ToList();
                 return rows;
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return null;
             }
@@ -152,10 +152,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return row;
                 }
             }
-            catch (SqlException e )
+            catch (MySqlException e )
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return null;
             }

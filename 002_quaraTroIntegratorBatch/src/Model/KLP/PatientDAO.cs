@@ -1,6 +1,6 @@
 using Dapper;
 using quaraTro.Integrator.Batch.Utils;
-using Microsoft.Data.SqlClient;
+using MySqlConnector;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,10 +48,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return -1;
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return -1;
             }
@@ -59,7 +59,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
 
         /// <summary>
         /// Reads the last patient id from sys_id_create. With no 'patient' row, FirstOrDefault
-        /// yields null and reading max_id throws rather than returning 0, since only SqlException
+        /// yields null and reading max_id throws rather than returning 0, since only MySqlException
         /// is caught.
         /// </summary>
         public int PatientSequence(Erro erro)
@@ -76,10 +76,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return _Sequence.max_id;
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return 0;
             }
@@ -124,11 +124,11 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return false;
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
 
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
 
                 return false;

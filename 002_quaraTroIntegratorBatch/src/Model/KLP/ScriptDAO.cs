@@ -1,6 +1,6 @@
 using Dapper;
 using quaraTro.Integrator.Batch.Utils;
-using Microsoft.Data.SqlClient;
+using MySqlConnector;
 using System.Linq;
 
 namespace quaraTro.Integrator.Batch.Model.KLP

@@ -1,7 +1,7 @@
 using Dapper;
 using quaraTro.Integrator.Batch.Enum;
 using quaraTro.Integrator.Batch.Utils;
-using Microsoft.Data.SqlClient;
+using MySqlConnector;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +19,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
 
         /// <summary>
         /// Inserts one order row and returns the rows written, which is 1 on success. Returns -1
-        /// and fills erro when nothing was written or the insert throws a SqlException.
+        /// and fills erro when nothing was written or the insert throws a MySqlException.
         /// </summary>
         public int Add(ExamesPendentesModel _ExamesPendentesModel, Erro erro)
         {
@@ -51,12 +51,12 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return -1;
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
-                // Only SqlException is caught here, so any other exception type reaches the caller
+                // Only MySqlException is caught here, so any other exception type reaches the caller
                 // and erro is left untouched.
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return -1;
             }
@@ -74,15 +74,15 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                 {
                     string Query = "SELECT 1 FROM examespendentes WHERE NR_PRESCRICAO = @NR_PRESCRICAO AND NR_SEQUENCIA = @NR_SEQUENCIA";
                     // SELECT 1 maps to true, and no matching row leaves FirstOrDefault with the
-                    // bool default, false, so a missing row and a caught SqlException both give
+                    // bool default, false, so a missing row and a caught MySqlException both give
                     // false.
                     return conexao.Query<bool>(Query, new { NR_PRESCRICAO, NR_SEQUENCIA }).FirstOrDefault();
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return false;
             }
@@ -91,7 +91,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         /// <summary>
         /// Lists orders still at status 0 with only the fields needed to register or match a
         /// patient. Returns an empty list when none are pending and null after a caught
-        /// SqlException, so callers must tell the two apart.
+        /// MySqlException, so callers must tell the two apart.
         /// </summary>
         public List<ExamesPendentesModel> ListRegistrados(Erro erro)
         {
@@ -106,10 +106,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return conexao.Query<ExamesPendentesModel>(Query).ToList();
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return null;
             }
@@ -164,11 +164,11 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return false;
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
 
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
 
                 return false;
@@ -190,10 +190,10 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     return conexao.Query<bool>(Query, new { NR_PRESCRICAO, NR_SEQUENCIA }).FirstOrDefault();
                 }
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 DebugLog.GravaErro(e);
-                erro.ErrorCode = e.ErrorCode;
+                erro.ErrorCode = (int)e.ErrorCode;
                 erro.ErrorMessage = e.Message;
                 return false;
             }

@@ -42,7 +42,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                             Erro _erro = new();
                             DocumentModel document = documentDAO.Get(modelAbs, _erro);
 
-                            if (document.p_id == null)
+                            if (document?.p_id == null)
                             {
                                 LogBatch.LogConsole($"- Nº Código: {modelAbs} - Não Localizado");
                             }
