@@ -5,6 +5,7 @@
 # Usage: stubs/klp/start-mariadb.sh [data folder, default .mariadb] [port, default 3307]
 # Stop it with: kill $(cat <data folder>/mariadb.pid)
 set -e
+export PATH="$PATH:/usr/sbin:/sbin"
 here=$(cd "$(dirname "$0")" && pwd)
 mkdir -p "${1:-.mariadb}"
 dir=$(cd "${1:-.mariadb}" && pwd)
