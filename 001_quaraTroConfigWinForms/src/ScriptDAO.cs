@@ -12,9 +12,9 @@ namespace quaraTro.Config.WinForms
             try
             {
                 string script;
-                // This looks in every schema, not just one, so a table with the same name in any
-                // schema the login can see counts.
-                script = "SELECT COUNT(*) > 0 FROM information_schema.tables WHERE table_name = @tablename";
+                // This looks in the connection's own database only, so a table with the same name
+                // in another schema does not count.
+                script = "SELECT COUNT(*) > 0 FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name = @tablename";
                 return conexaoBD.Query<bool>(script, new { tablename }).FirstOrDefault();
             }
             catch (Exception)

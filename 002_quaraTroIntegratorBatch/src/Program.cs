@@ -38,9 +38,8 @@ class Program
         {
 
 
-            // Reloaded on every pass, so changes to the file take effect without a restart. The
-            // else branch of LoadConfig reads the file with no existence check, so a missing file
-            // there throws and ends the loop.
+            // Reloaded on every pass, so changes to the file take effect without a restart. A file
+            // that has gone missing since keeps the values already loaded.
             UtilFuncs.LoadConfig();
 
             // The two jobs have separate deadlines. One running late pushes the other's check back
@@ -104,8 +103,11 @@ class Program
                 LogBatch.LogConsole("> INICIADO");
 
                 Erro oErr = new();
-                // Unlike the fetch job, any error this call records in oErr is never logged here.
                 EnviaExameBLL.EnviaExame(oErr);
+                if (oErr.ErrorCode != 0)
+                {
+                    LogBatch.LogConsole("- " + oErr.ErrorMessage);
+                }
 
                 Double.TryParse(Variables.Timeset, out double delay);
                 dtSetTime = UtilFuncs.DataTimeZone("E. South America Standard Time").AddSeconds(delay);

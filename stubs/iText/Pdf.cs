@@ -14,7 +14,7 @@ namespace iText.Kernel.Pdf
         }
     }
 
-    public class PdfDocument
+    public class PdfDocument : System.IDisposable
     {
         private readonly UglyToad.PdfPig.PdfDocument document;
 
@@ -36,6 +36,11 @@ namespace iText.Kernel.Pdf
         public void Close()
         {
             document.Dispose();
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
     }
 

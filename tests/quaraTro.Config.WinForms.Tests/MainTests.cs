@@ -67,7 +67,7 @@ public class MainTests : IDisposable
     [Fact]
     public void TestarBanco_cria_examespendentes_quando_falta()
     {
-        // A login that sees one empty database only, since ValidateExists looks in every schema.
+        // A database of its own, where examespendentes is missing.
         using (MySqlConnection root = new MySqlConnection($"Server={ServicoLaboratorio.Dbhost};Port={ServicoLaboratorio.Dbport};User Id={ServicoLaboratorio.Dbuser};Password={ServicoLaboratorio.Dbpass}"))
         {
             root.Execute("DROP DATABASE IF EXISTS config_teste; CREATE DATABASE config_teste; CREATE USER IF NOT EXISTS 'config_teste'@'%' IDENTIFIED BY 'config_teste'; GRANT ALL PRIVILEGES ON config_teste.* TO 'config_teste'@'%';");

@@ -96,9 +96,12 @@ public class BatchTests : IDisposable
         Assert.Equal(2, servico.Saida.Split("registraExamesIntegrados").Length - 1);
         Assert.DoesNotContain("700103", servico.Saida);
 
+        // The reply's serializer is built once, not once a call.
+        int assemblies = AppDomain.CurrentDomain.GetAssemblies().Length;
         ConsultaExamesBLL.ExecutaConsulta(erro);
         Assert.Equal(0, erro.ErrorCode);
         Assert.Equal(2, Pedidos().Length);
+        Assert.Equal(assemblies, AppDomain.CurrentDomain.GetAssemblies().Length);
     }
 
     [Fact]
@@ -165,6 +168,7 @@ public class BatchTests : IDisposable
             Configura(servico.Url);
             Erro recusa = new();
             Assert.False(new TasyWebServices().RegistraExamesIntegrados("1", "1", recusa));
+            Assert.False(new TasyWebServices().EnviaExame("1", "1", "01/01/2026", "Laudo", "", recusa));
             Assert.Equal(0, recusa.ErrorCode);
         }
 
@@ -177,13 +181,31 @@ public class BatchTests : IDisposable
     }
 
     [Fact]
-    public void Erro_de_banco_volta_em_Erro_sem_excecao()
+    public void Erro_de_banco_volta_em_Erro_sem_excecao_nem_pedido_perdido()
     {
-        Configura("http://127.0.0.1:9/LaboratorioWS", dbpass: "errada");
+        using ServicoLaboratorio servico = new();
+        Configura(servico.Url, dbpass: "errada");
         Erro erro = new();
+        ConsultaExamesBLL.ExecutaConsulta(erro);
         ConsultaExamesBLL.AddExameRegistrado(erro);
-        Assert.NotEqual(0, erro.ErrorCode);
         Assert.Contains("Access denied", erro.ErrorMessage);
+        // Nothing was saved, so nothing was marked integrated at the service.
+        Assert.DoesNotContain("registraExamesIntegrados", servico.Saida);
+
+        // The next patient id is taken: no document, and the orders wait in Registrado.
+        banco.Execute("INSERT INTO patient (p_id) VALUES ('1')");
+        Configura(servico.Url);
+        erro = new();
+        ConsultaExamesBLL.ExecutaConsulta(erro);
+        ConsultaExamesBLL.AddExameRegistrado(erro);
+        Assert.Contains("Duplicate entry", erro.ErrorMessage);
+        Assert.Equal(new[] { "700101|1|0", "700102|2|0" }, Pedidos());
+
+        // With that error still in erro, the next call makes each order's patient and document once.
+        banco.Execute("DELETE FROM patient");
+        ConsultaExamesBLL.AddExameRegistrado(erro);
+        Assert.Equal(new[] { "700101|1|1", "700102|2|1" }, Pedidos());
+        Assert.Equal(new[] { 2, 2 }, banco.Query<int>("SELECT COUNT(*) FROM patient UNION ALL SELECT COUNT(*) FROM document"));
     }
 
     [Fact]
@@ -205,5 +227,23 @@ public class BatchTests : IDisposable
         }
         Assert.Contains("Nº Código: 999 - Não Localizado", saida.ToString());
         Assert.Equal(2, Directory.GetFiles(repo).Length);
+
+        Directory.Delete(repo, true);
+        Erro erro = new();
+        EnviaExameBLL.EnviaExame(erro);
+        Assert.Contains("pasta de laudos", erro.ErrorMessage);
+    }
+
+    [Fact]
+    public void DebugLog_nao_deixa_um_observador_de_arquivo_por_linha()
+    {
+        int Observadores() => new DirectoryInfo("/proc/self/fd").GetFileSystemInfos().Count(f => f.LinkTarget == "anon_inode:inotify");
+        DebugLog.GravaInfo("teste");
+        int antes = Observadores();
+        for (int i = 0; i < 10; i++)
+        {
+            DebugLog.GravaInfo("teste");
+        }
+        Assert.Equal(antes, Observadores());
     }
 }

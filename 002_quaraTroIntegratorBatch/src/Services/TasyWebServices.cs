@@ -12,6 +12,11 @@ namespace quaraTro.Integrator.Batch.Services
 {
     public class TasyWebServices
     {
+        // A serializer built with a root attribute is not cached by XmlSerializer itself, so each
+        // one is built once here and reused.
+        private static readonly XmlSerializer SerializerExamesPendentes = new XmlSerializer(typeof(List<ExamesPendentesXML>), new XmlRootAttribute("EXAMES"));
+        private static readonly XmlSerializer SerializerExamesRegistrado = new XmlSerializer(typeof(List<ExamesRegistradoXML>), new XmlRootAttribute("EXAMES"));
+
         /// <summary>
         /// Never throws. On a call or parse failure it sets erro to -1 with the message and returns
         /// whatever was built so far, usually an empty list. An empty or null response returns an
@@ -27,9 +32,9 @@ namespace quaraTro.Integrator.Batch.Services
             // the same error code.
             try
             {
-                LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
+                using LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
                 // The generated client's default address is replaced with the configured URL on
-                // each call. Each call builds a new client and never closes it.
+                // each call. Each call builds a new client and closes it when the call ends.
                 TasyObj.Endpoint.Address = new EndpointAddress(Utils.Variables.Wsurl);
                 result = TasyObj.obterListaExamesPendentes(Utils.Variables.Wsuser, Utils.Variables.Wspass, Utils.Variables.Wsdatabase);
             }
@@ -59,7 +64,7 @@ namespace quaraTro.Integrator.Batch.Services
 
                     // The XmlRootAttribute renames the list root to EXAMES so that it matches the
                     // service's wrapper element.
-                    mySerializer = new XmlSerializer(typeof(List<ExamesPendentesXML>), new XmlRootAttribute("EXAMES"));
+                    mySerializer = SerializerExamesPendentes;
 
                     if (xmlNodes != null)
                     {
@@ -100,7 +105,7 @@ namespace quaraTro.Integrator.Batch.Services
             string result = "";
             try
             {
-                LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
+                using LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
                 TasyObj.Endpoint.Address = new EndpointAddress(Utils.Variables.Wsurl);
 
                 // Values are escaped because they are concatenated into the XML by hand. The
@@ -141,7 +146,7 @@ namespace quaraTro.Integrator.Batch.Services
 
                     XmlSerializer mySerializer;
 
-                    mySerializer = new XmlSerializer(typeof(List<ExamesRegistradoXML>), new XmlRootAttribute("EXAMES"));
+                    mySerializer = SerializerExamesRegistrado;
 
                     if (xmlNodes != null)
                     {
@@ -192,7 +197,7 @@ namespace quaraTro.Integrator.Batch.Services
             string result = "";
             try
             {
-                LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
+                using LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
                 TasyObj.Endpoint.Address = new EndpointAddress(Utils.Variables.Wsurl);
 
                 // Each value is escaped before being concatenated. DT_COLETA is passed through as
@@ -235,7 +240,7 @@ namespace quaraTro.Integrator.Batch.Services
 
                     XmlSerializer mySerializer;
 
-                    mySerializer = new XmlSerializer(typeof(List<ExamesRegistradoXML>), new XmlRootAttribute("EXAMES"));
+                    mySerializer = SerializerExamesRegistrado;
 
                     if (xmlNodes != null)
                     {
@@ -276,15 +281,15 @@ namespace quaraTro.Integrator.Batch.Services
         }
 
         /// <summary>
-        /// Returns true whenever the response parses into a list, false for an empty response, and
-        /// false with erro set on an exception.
+        /// Returns true only when the service confirms an item with "OK", false for an empty or
+        /// rejected response, and false with erro set on an exception.
         /// </summary>
         public bool EnviaExame(string NR_PRESCRICAO, string NR_SEQUENCIA, string DT_COLETA, string DS_RESULTADO, string DS_RESULT_PDF, Utils.Erro erro)
         {
             string result = "";
             try
             {
-                LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
+                using LaboratorioWSPortTypeClient TasyObj = new LaboratorioWSPortTypeClient();
                 TasyObj.Endpoint.Address = new EndpointAddress(Utils.Variables.Wsurl);
 
                 // IE_COBRANCA is always sent as "S". The result text and the PDF go in CDATA
@@ -332,7 +337,7 @@ namespace quaraTro.Integrator.Batch.Services
 
                     XmlSerializer mySerializer;
 
-                    mySerializer = new XmlSerializer(typeof(List<ExamesRegistradoXML>), new XmlRootAttribute("EXAMES"));
+                    mySerializer = SerializerExamesRegistrado;
 
                     if (xmlNodes != null)
                     {
@@ -345,15 +350,14 @@ namespace quaraTro.Integrator.Batch.Services
                         {
                             foreach (var item in x)
                             {
-                                // Unlike the other senders, success here does not depend on
-                                // DS_ERRO: any parsed response list, even an empty one or one with
-                                // errors, returns true. An "OK" item is only logged.
+                                // Same rule as the other senders: one "OK" item is enough, and an
+                                // empty list or one with errors only returns false.
                                 if (item.DS_ERRO.Equals("OK"))
                                 {
                                     Utils.DebugLog.GravaInfo("- EnviaExame Result: ( Sem erro )");
+                                    return true;
                                 }
                             }
-                            return true;
                         }
                     }
                 }

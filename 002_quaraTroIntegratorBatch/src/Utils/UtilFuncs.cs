@@ -106,7 +106,7 @@ namespace quaraTro.Integrator.Batch.Utils
         /// </summary>
         public static String pdfText(String path)
         {
-            PdfDocument pdfDoc = new PdfDocument(new PdfReader(path));
+            using PdfDocument pdfDoc = new PdfDocument(new PdfReader(path));
             String text = String.Empty;
 
             LocationTextExtractionStrategy its = new LocationTextExtractionStrategy();
@@ -153,7 +153,7 @@ namespace quaraTro.Integrator.Batch.Utils
                 // Set even when the file is missing, so later calls take the else branch.
                 Variables.IDMonitor = Variables.ID;
             }
-            else
+            else if (System.IO.File.Exists(Path.Combine(Variables.PathApplication, "data", "monitor_config.json")))
             {
                 Variables.LoadConfig(JsonConvert.DeserializeObject<ConfigModel>(Cript_Base64.Base64Decode(File.ReadAllText(Path.Combine(Variables.PathApplication, "data", "monitor_config.json")))));
                 // A change of ID in the file is the only signal for logging the reloaded settings.

@@ -22,7 +22,8 @@ namespace quaraTro.Integrator.Batch.Model.KLP
             string SQL = "INSERT INTO document (doc_id,p_id,times,bed_no,hospital_bed_no,happen_time,gp,monitor_status,monitor_minutes,monitor_dots,operator_id,hosptial_id,comment,deleted,card_status,src,print_status,controller,check_id,p_HIS_id,IsHis,post_status,monitor_analgesia_dots,p_HIS_check_id,alter_times) VALUES (@doc_id,@p_id,@times,@bed_no,@hospital_bed_no,@happen_time,@gp,@monitor_status,@monitor_minutes,@monitor_dots,@operator_id,@hosptial_id,@comment,@deleted,@card_status,@src,@print_status,@controller,@check_id,@p_HIS_id,@IsHis,@post_status,@monitor_analgesia_dots,@p_HIS_check_id,@alter_times);";
             try
             {
-                int rows = Conexao.MySqlConnection().Execute(SQL, _DocumentModel);
+                using var conn = Conexao.MySqlConnection();
+                int rows = conn.Execute(SQL, _DocumentModel);
                 if (rows > 0)
                 {
                     // The return value of the sequence update is ignored, so Add reports success
@@ -54,12 +55,11 @@ namespace quaraTro.Integrator.Batch.Model.KLP
             int iReturn = 0;
             try
             {
-                var conn = Conexao.MySqlConnection();
+                using var conn = Conexao.MySqlConnection();
                 var SQL = "SELECT max_id FROM sys_id_create WHERE table_name = 'document'";
-                // If no 'document' row exists, row is null and reading max_id throws at run time
-                // instead of returning 0.
+                // If no 'document' row exists, row is null and 0 is returned.
                 dynamic row = conn.Query(SQL).FirstOrDefault();
-                iReturn = row.max_id;
+                iReturn = row?.max_id ?? 0;
                 return iReturn;
             }
             catch (MySqlException e)
@@ -76,7 +76,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
             int rows = 0;
             try
             {
-                var conn = Conexao.MySqlConnection();
+                using var conn = Conexao.MySqlConnection();
                 var SQL1 = "UPDATE sys_id_create SET max_id = @id WHERE table_name = 'document'; ";
                 // The single parameter set is passed as a list, so Dapper runs the statement once
                 // per item; here that is exactly once.
@@ -89,9 +89,8 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                 {
                     rows = conn.Execute(SQL1, lTarefa);
                 }
-                // Zero affected rows still counts as success, so a missing sequence row is not
-                // reported.
-                if (rows >= 0)
+                // Zero affected rows means the sequence row is missing, which is reported.
+                if (rows > 0)
                 {
                     return true;
                 }
@@ -115,7 +114,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         {
             try
             {
-                var conn = Conexao.MySqlConnection();
+                using var conn = Conexao.MySqlConnection();
                 // Only rows with STATUS_EXAME = 0 are read, newest prescription first, since the
                 // sort is on the first column in descending order. An empty result gives an empty
                 // list, while null means the query failed.
@@ -136,7 +135,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
             try
             {
                 DocumentModel row = new DocumentModel();
-                var conn = Conexao.MySqlConnection();
+                using var conn = Conexao.MySqlConnection();
                 // The inner join means a document with no matching patient row also returns null,
                 // just like an unknown doc_id.
                 var SQL = "SELECT d.happen_time, d.p_id, p.outpatient_id AS p_HIS_check_id FROM document d, patient p WHERE d.p_id = p.p_id AND d.doc_id = @doc_id";

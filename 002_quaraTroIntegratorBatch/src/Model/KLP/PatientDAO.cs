@@ -26,7 +26,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
             {
                 int RowsAffected = 0;
 
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     // p_id is bound from the model, so the caller must supply an id derived from
                     // PatientSequence before calling.
@@ -59,21 +59,20 @@ namespace quaraTro.Integrator.Batch.Model.KLP
 
         /// <summary>
         /// Reads the last patient id from sys_id_create. With no 'patient' row, FirstOrDefault
-        /// yields null and reading max_id throws rather than returning 0, since only MySqlException
-        /// is caught.
+        /// yields null and 0 is returned.
         /// </summary>
         public int PatientSequence(Erro erro)
         {
 
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     string Query = "SELECT max_id FROM sys_id_create WHERE table_name = 'patient'";
 
                     var _Sequence = conexao.Query(Query).FirstOrDefault();
 
-                    return _Sequence.max_id;
+                    return _Sequence?.max_id ?? 0;
                 }
             }
             catch (MySqlException e)
@@ -96,7 +95,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
 
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     List<DynamicParameters> parameters = new List<DynamicParameters>();
 
@@ -113,7 +112,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     }
                 }
 
-                if (RowsAffected >= 0)
+                if (RowsAffected > 0)
                 {
                     return true;
                 }

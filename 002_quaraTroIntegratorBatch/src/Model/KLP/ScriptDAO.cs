@@ -15,11 +15,11 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         {
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
-                    // information_schema.tables is searched on table_name only, so a table with
-                    // this name in any schema visible to the connection counts as present.
-                    string Query = "SELECT 1 FROM information_schema.tables WHERE table_name = @tablename";
+                    // information_schema.tables is searched in the connection's own database
+                    // only, so a table with this name in another schema does not count.
+                    string Query = "SELECT 1 FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name = @tablename";
                     return conexao.Query<bool>(Query, new { tablename }).FirstOrDefault();
                 }
             }
@@ -36,7 +36,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         {
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     string Query = Script;
                     conexao.Execute(Query);

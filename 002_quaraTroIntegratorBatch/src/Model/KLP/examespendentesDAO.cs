@@ -28,7 +28,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
             {
                 int RowsAffected = 0;
 
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     // Each @name is bound by Dapper to the model property of the same name, so
                     // adding a column means adding it to the column list, the VALUES list and
@@ -70,7 +70,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         {
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     string Query = "SELECT 1 FROM examespendentes WHERE NR_PRESCRICAO = @NR_PRESCRICAO AND NR_SEQUENCIA = @NR_SEQUENCIA";
                     // SELECT 1 maps to true, and no matching row leaves FirstOrDefault with the
@@ -97,7 +97,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         {
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     // ORDER BY 1 sorts on NR_PRESCRICAO, the first selected column, newest first
                     // if prescription numbers grow over time; since the column is mapped as a
@@ -126,7 +126,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
 
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     // Dapper runs the statement once for each parameter set in an enumerable, so
                     // this one-element list executes the UPDATE exactly once.
@@ -184,7 +184,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         {
             try
             {
-                var conexao = Conexao.MySqlConnection();
+                using (var conexao = Conexao.MySqlConnection())
                 {
                     string Query = "SELECT 1 FROM examespendentes WHERE NR_PRESCRICAO = @NR_PRESCRICAO AND NR_SEQUENCIA = @NR_SEQUENCIA AND STATUS_EXAME <> 3";
                     return conexao.Query<bool>(Query, new { NR_PRESCRICAO, NR_SEQUENCIA }).FirstOrDefault();

@@ -54,10 +54,9 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                         if ((e.CD_SETOR_ATENDIMENTO.ToString() != Variables.Wssetor) || (!ValidaProcedimentoInterno(e.NR_SEQ_PROC_INTERNO.ToString()))) { Entrar = false; }
                         if (Entrar)
                         {
-                            // The order is marked as integrated on the hospital side before it is
-                            // saved locally. If that call fails, nothing is stored and the order
-                            // is retried on the next run.
-                            if (service.RegistraExamesIntegrados(e.NR_PRESCRICAO.ToString(), e.NR_SEQUENCIA.ToString(), erro))
+                            // The order is saved locally before it is marked as integrated on the
+                            // hospital side. If the save fails, the service is not told and the
+                            // order is retried on the next run.
                             {
                                 ExamesPendentesModel newExamesPendentesModel = new()
                                 {
@@ -175,9 +174,11 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                                 // Saved with status Registrado, which AddExameRegistrado later
                                 // picks up. QT_DOSE above is cut to at most 150 characters,
                                 // presumably to fit its column.
-                                examesPendentesDAO.Add(newExamesPendentesModel, erro);
-                                LogBatch.LogConsole($"- Nº PRESCRIÇÂO: {e.NR_PRESCRICAO} SEQ.: {e.NR_SEQUENCIA} - Registrado");
-                                adicionados += 1;
+                                if (examesPendentesDAO.Add(newExamesPendentesModel, erro) > 0 && service.RegistraExamesIntegrados(e.NR_PRESCRICAO.ToString(), e.NR_SEQUENCIA.ToString(), erro))
+                                {
+                                    LogBatch.LogConsole($"- Nº PRESCRIÇÂO: {e.NR_PRESCRICAO} SEQ.: {e.NR_SEQUENCIA} - Registrado");
+                                    adicionados += 1;
+                                }
                             }
                         }
                     }
@@ -259,7 +260,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                     last_menses = dtMestruacao,
                     p_HIS_id = Convert.ToString(er.NR_ATENDIMENTO)
                     };
-                    patientDAO.Add(patientModel, patientSequence, erro);
+                    int pacientesAdicionados = patientDAO.Add(patientModel, patientSequence, erro);
 
                     string? hospital_bed_no = null;
                     // An empty unit code leaves the bed number null rather than an empty string.
@@ -269,10 +270,9 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                     // An empty procedure description keeps the default comment "Cardiotocografia".
                     if (!er.DS_PROCEDIMENTO.IsNullOrEmpty()) { comment = Convert.ToString(er.DS_PROCEDIMENTO); }
 
-                    // erro is shared across all iterations, so one earlier failure stops document
-                    // creation for every later order in this run. The patient row has already been
-                    // added at that point.
-                    if (erro.ErrorCode == 0)
+                    // The document is created only when this order's patient row was added, so an
+                    // earlier failure left in the shared erro does not stop later orders.
+                    if (pacientesAdicionados > 0)
                     {
                         // The document id is derived the same way as the patient id: current
                         // maximum plus one.

@@ -18,6 +18,13 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
         {
             #region consulta PDF
             TasyWebServices service = new();
+            // A missing reports folder is reported through erro instead of ending the batch.
+            if (!Directory.Exists(Variables.Repodir))
+            {
+                erro.ErrorCode = -1;
+                erro.ErrorMessage = $"Erro: pasta de laudos não localizada ({Variables.Repodir})";
+                return;
+            }
             string[] localFiles = Directory.GetFiles(Variables.Repodir);
 
             foreach (string file in localFiles)
@@ -77,7 +84,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
 
                                     if (result)
                                     {
-                                        examesPendentesDAO.PatientPatch(pid, Convert.ToString(NR_PRESCRICAO), Convert.ToString(NR_SEQUENCIA), Enviado, _erro);
+                                        result = examesPendentesDAO.PatientPatch(pid, Convert.ToString(NR_PRESCRICAO), Convert.ToString(NR_SEQUENCIA), Enviado, _erro);
                                     }
 
                                     // The code is cleared so the next file starts clean, but the
