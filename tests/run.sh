@@ -19,7 +19,7 @@ parar() {
 trap parar EXIT
 
 stubs/klp/start-mariadb.sh "$tmp/db" 3307
-Xvfb -displayfd 3 -screen 0 1024x768x24 3>"$tmp/display" >/dev/null 2>&1 &
+Xvfb -displayfd 3 -noreset -screen 0 1024x768x24 3>"$tmp/display" >/dev/null 2>&1 &
 xvfb=$!
 for i in $(seq 50); do [ -s "$tmp/display" ] && break; sleep 0.2; done
 export DISPLAY=":$(cat "$tmp/display")"
