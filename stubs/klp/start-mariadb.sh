@@ -25,6 +25,6 @@ done
 if [ -n "$new" ]; then
   $sql -e "CREATE DATABASE srdb; CREATE USER 'klp'@'%' IDENTIFIED BY 'klp'; GRANT ALL PRIVILEGES ON *.* TO 'klp'@'%' WITH GRANT OPTION;"
   $sql srdb <"$here/srdb.sql"
-  $sql srdb <"$here/../../001_quaraTroConfigWinForms/src/script_mariadb/examespendentes.sql"
+  $sql srdb <"$here/../../quaraTro.Config.WinForms/script_mariadb/examespendentes.sql"
 fi
 echo "MariaDB on 127.0.0.1:$port (pid $(cat "$dir/mariadb.pid")): database srdb, login klp / klp"
