@@ -32,7 +32,7 @@ class Program
         // and the send at once.
         DateTime dtGetTime = UtilFuncs.DataTimeZone("E. South America Standard Time");
         DateTime dtSetTime = UtilFuncs.DataTimeZone("E. South America Standard Time");
-        Boolean blnFirst = false;
+        Boolean blnExecutou = false;
 
         while (true)
         {
@@ -46,7 +46,7 @@ class Program
             // but never skips it.
             if (UtilFuncs.DataTimeZone("E. South America Standard Time") >= dtGetTime)
             {
-                blnFirst = true;
+                blnExecutou = true;
                 Stopwatch stopWatch = new();
                 stopWatch.Start();
 
@@ -91,7 +91,7 @@ class Program
 
             if (UtilFuncs.DataTimeZone("E. South America Standard Time") >= dtSetTime)
             {
-                blnFirst = true;
+                blnExecutou = true;
                 Stopwatch stopWatch = new();
                 stopWatch.Start();
 
@@ -122,12 +122,12 @@ class Program
             }
 
             // "Aguardando" is printed once after any job ran, not on every idle 30 s pass.
-            if (blnFirst == true)
+            if (blnExecutou == true)
             {
                 LogBatch.WriteLog("", "White");
                 LogBatch.LogConsole("- Aguardando");
 
-                blnFirst = false;
+                blnExecutou = false;
             }
             // This pause sets how often deadlines are checked. A job can start up to 30 s after
             // its scheduled time.

@@ -109,12 +109,12 @@ namespace quaraTro.Integrator.Batch.Utils
             using PdfDocument pdfDoc = new PdfDocument(new PdfReader(path));
             String text = String.Empty;
 
-            LocationTextExtractionStrategy its = new LocationTextExtractionStrategy();
+            LocationTextExtractionStrategy strategy = new LocationTextExtractionStrategy();
 
             if (pdfDoc.GetNumberOfPages() > 0)
             {
                 var page = pdfDoc.GetPage(1);
-                text += PdfTextExtractor.GetTextFromPage(page, its);
+                text += PdfTextExtractor.GetTextFromPage(page, strategy);
             }
 
             pdfDoc.Close();

@@ -80,14 +80,14 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                 var SQL1 = "UPDATE sys_id_create SET max_id = @id WHERE table_name = 'document'; ";
                 // The single parameter set is passed as a list, so Dapper runs the statement once
                 // per item; here that is exactly once.
-                List<DynamicParameters> lTarefa = new List<DynamicParameters>();
-                var t1 = new DynamicParameters();
-                t1.Add("@id", id, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
-                lTarefa.Add(t1);
+                List<DynamicParameters> parameters = new List<DynamicParameters>();
+                var _DynamicParameters = new DynamicParameters();
+                _DynamicParameters.Add("@id", id, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
+                parameters.Add(_DynamicParameters);
 
-                if (lTarefa.Count > 0)
+                if (parameters.Count > 0)
                 {
-                    rows = conn.Execute(SQL1, lTarefa);
+                    rows = conn.Execute(SQL1, parameters);
                 }
                 // Zero affected rows means the sequence row is missing, which is reported.
                 if (rows > 0)

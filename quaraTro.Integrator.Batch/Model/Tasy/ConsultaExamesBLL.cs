@@ -276,10 +276,10 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                     {
                         // The document id is derived the same way as the patient id: current
                         // maximum plus one.
-                        int docmentSequence = documentDAO.DocumentSequence(erro) + 1;
+                        int documentSequence = documentDAO.DocumentSequence(erro) + 1;
                         DocumentModel documentModel = new()
                         {
-                            doc_id = Convert.ToString(docmentSequence),
+                            doc_id = Convert.ToString(documentSequence),
                             p_id = Convert.ToString(patientSequence),
                             times = 1,
                             bed_no = "0",
@@ -307,7 +307,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                             alter_times = 0
                         };
 
-                        documentDAO.Add(documentModel, docmentSequence, erro);
+                        documentDAO.Add(documentModel, documentSequence, erro);
                         examesPendentesDAO.PatientPatch(patientSequence, Convert.ToString(er.NR_PRESCRICAO), Convert.ToString(er.NR_SEQUENCIA), Aguardando, erro);
 
                         LogBatch.LogConsole($"- Nº PRESCRIÇÂO: {Convert.ToString(er.NR_PRESCRICAO)} SEQ.: {Convert.ToString(er.NR_SEQUENCIA)} - Aguardando Monitoramento");
@@ -328,9 +328,9 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                 if (Variables.Wsproc.Contains(","))
                 {
                     string[] sprocs = Variables.Wsproc.Split(",");
-                    foreach (string readString in sprocs)
+                    foreach (string proc in sprocs)
                     { 
-                        if (Procedimento == readString.Trim())
+                        if (Procedimento == proc.Trim())
                         {
                             return true;
                         }

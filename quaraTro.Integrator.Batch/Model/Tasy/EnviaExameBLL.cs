@@ -41,17 +41,17 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                     {
                         // The document code is extracted from the PDF text. Files where none is
                         // found are left in place untouched.
-                        string? modelAbs = UtilFuncs.getNumberPDF(UtilFuncs.pdfText(file));
-                        if (modelAbs != null)
+                        string? codigoDocumento = UtilFuncs.getNumberPDF(UtilFuncs.pdfText(file));
+                        if (codigoDocumento != null)
                         {
                             // A fresh Erro is used per file so failures don't leak into the
                             // caller's erro or into other files.
                             Erro _erro = new();
-                            DocumentModel document = documentDAO.Get(modelAbs, _erro);
+                            DocumentModel document = documentDAO.Get(codigoDocumento, _erro);
 
                             if (document?.p_id == null)
                             {
-                                LogBatch.LogConsole($"- Nº Código: {modelAbs} - Não Localizado");
+                                LogBatch.LogConsole($"- Nº Código: {codigoDocumento} - Não Localizado");
                             }
 
                             else if (_erro.ErrorCode == 0)
@@ -100,8 +100,8 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                                 {
                                     LogBatch.LogConsole($"- Nº PRESCRIÇÂO: {NR_PRESCRICAO} SEQ.: {NR_SEQUENCIA} - PDF - Não enviado");
                                     var today = DateTime.Now.ToString("yyyyMMdd");
-                                    var filesBase = File.GetCreationTime(file);
-                                    var fileDate = filesBase.ToString("yyyyMMdd");
+                                    var creationTime = File.GetCreationTime(file);
+                                    var fileDate = creationTime.ToString("yyyyMMdd");
 
                                     // Files whose order isn't awaiting upload are deleted only if
                                     // they were created on an earlier day. Today's files are kept,
@@ -125,8 +125,8 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                 }
                 catch (Exception ex)
                 {
-                    string FileDir = Path.GetFileNameWithoutExtension(file);
-                    DebugLog.GravaInfo($"Erro lendo arquivo: {FileDir} - {ex.StackTrace.ToString()}");
+                    string fileName = Path.GetFileNameWithoutExtension(file);
+                    DebugLog.GravaInfo($"Erro lendo arquivo: {fileName} - {ex.StackTrace.ToString()}");
                 }
 
             }
