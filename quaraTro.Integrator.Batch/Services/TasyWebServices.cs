@@ -14,6 +14,8 @@ namespace quaraTro.Integrator.Batch.Services
     {
         // A serializer built with a root attribute is not cached by XmlSerializer itself, so each
         // one is built once here and reused.
+        // The XmlRootAttribute renames the list root to EXAMES so that it matches the service's
+        // wrapper element.
         private static readonly XmlSerializer SerializerExamesPendentes = new XmlSerializer(typeof(List<ExamesPendentesXML>), new XmlRootAttribute("EXAMES"));
         private static readonly XmlSerializer SerializerExamesRegistrado = new XmlSerializer(typeof(List<ExamesRegistradoXML>), new XmlRootAttribute("EXAMES"));
 
@@ -60,12 +62,6 @@ namespace quaraTro.Integrator.Batch.Services
                     // in that case. The resulting exception is caught and reported through erro.
                     XmlNodeList xmlNodes = xmlDoc.SelectNodes("LABORATORIO");
 
-                    XmlSerializer mySerializer;
-
-                    // The XmlRootAttribute renames the list root to EXAMES so that it matches the
-                    // service's wrapper element.
-                    mySerializer = SerializerExamesPendentes;
-
                     if (xmlNodes != null)
                     {
                         string EXAME = "EXAME";
@@ -75,7 +71,7 @@ namespace quaraTro.Integrator.Batch.Services
                         // root. The replace matches only bare tags; an <EXAME> carrying attributes
                         // or whitespace would not be renamed.
                         StringReader sr = new StringReader(xmlNodes[0].InnerXml.Replace("<" + EXAME + ">", "<" + NODE + ">").Replace("</" + EXAME + ">", "</" + NODE + ">"));
-                        ListExamesPendentesXML = (List<ExamesPendentesXML>)mySerializer.Deserialize(sr);
+                        ListExamesPendentesXML = (List<ExamesPendentesXML>)SerializerExamesPendentes.Deserialize(sr);
                     }
                 }
                 else
@@ -134,8 +130,6 @@ namespace quaraTro.Integrator.Batch.Services
 
             try
             {
-                ExamesRegistradoXML ListExamesIntegradosXML = new ExamesRegistradoXML();
-
                 if (!string.IsNullOrEmpty(result))
                 {
                     Utils.DebugLog.GravaInfo("- RegistraExamesIntegrados Result: ( " + result + " )");
@@ -144,20 +138,16 @@ namespace quaraTro.Integrator.Batch.Services
 
                     XmlNodeList xmlNodes = xmlDoc.SelectNodes("LABORATORIO");
 
-                    XmlSerializer mySerializer;
-
-                    mySerializer = SerializerExamesRegistrado;
-
                     if (xmlNodes != null)
                     {
                         string EXAME = "EXAME";
                         string NODE = "ExamesRegistradoXML";
                         StringReader sr = new StringReader(xmlNodes[0].InnerXml.Replace("<" + EXAME + ">", "<" + NODE + ">").Replace("</" + EXAME + ">", "</" + NODE + ">"));
-                        List<ExamesRegistradoXML> x = (List<ExamesRegistradoXML>)mySerializer.Deserialize(sr);
+                        List<ExamesRegistradoXML> ListExamesIntegradosXML = (List<ExamesRegistradoXML>)SerializerExamesRegistrado.Deserialize(sr);
 
-                        if (x != null)
+                        if (ListExamesIntegradosXML != null)
                         {
-                            foreach (var item in x)
+                            foreach (var item in ListExamesIntegradosXML)
                             {
                                 // Returns true as soon as any item reports "OK", so errors on
                                 // other items in the same response are ignored. A missing DS_ERRO
@@ -228,8 +218,6 @@ namespace quaraTro.Integrator.Batch.Services
 
             try
             {
-                ExamesRegistradoXML ListExamesIntegradosXML = new ExamesRegistradoXML();
-
                 if (!string.IsNullOrEmpty(result))
                 {
                     Utils.DebugLog.GravaInfo("- RegistraDataColetaExame Result: ( " + result + " )");
@@ -238,20 +226,16 @@ namespace quaraTro.Integrator.Batch.Services
 
                     XmlNodeList xmlNodes = xmlDoc.SelectNodes("LABORATORIO");
 
-                    XmlSerializer mySerializer;
-
-                    mySerializer = SerializerExamesRegistrado;
-
                     if (xmlNodes != null)
                     {
                         string EXAME = "EXAME";
                         string NODE = "ExamesRegistradoXML";
                         StringReader sr = new StringReader(xmlNodes[0].InnerXml.Replace("<" + EXAME + ">", "<" + NODE + ">").Replace("</" + EXAME + ">", "</" + NODE + ">"));
-                        List<ExamesRegistradoXML> x = (List<ExamesRegistradoXML>)mySerializer.Deserialize(sr);
+                        List<ExamesRegistradoXML> ListExamesIntegradosXML = (List<ExamesRegistradoXML>)SerializerExamesRegistrado.Deserialize(sr);
 
-                        if (x != null)
+                        if (ListExamesIntegradosXML != null)
                         {
-                            foreach (var item in x)
+                            foreach (var item in ListExamesIntegradosXML)
                             {
                                 // Same rule as in RegistraExamesIntegrados: one "OK" item is
                                 // enough, and a null DS_ERRO throws into the catch.
@@ -325,8 +309,6 @@ namespace quaraTro.Integrator.Batch.Services
 
             try
             {
-                ExamesRegistradoXML ListExamesIntegradosXML = new ExamesRegistradoXML();
-
                 if (!string.IsNullOrEmpty(result))
                 {
                     Utils.DebugLog.GravaInfo("- EnviaExame Result: ( " + result + " )");
@@ -335,20 +317,16 @@ namespace quaraTro.Integrator.Batch.Services
 
                     XmlNodeList xmlNodes = xmlDoc.SelectNodes("LABORATORIO");
 
-                    XmlSerializer mySerializer;
-
-                    mySerializer = SerializerExamesRegistrado;
-
                     if (xmlNodes != null)
                     {
                         string EXAME = "EXAME";
                         string NODE = "ExamesRegistradoXML";
                         StringReader sr = new StringReader(xmlNodes[0].InnerXml.Replace("<" + EXAME + ">", "<" + NODE + ">").Replace("</" + EXAME + ">", "</" + NODE + ">"));
-                        List<ExamesRegistradoXML> x = (List<ExamesRegistradoXML>)mySerializer.Deserialize(sr);
+                        List<ExamesRegistradoXML> ListExamesIntegradosXML = (List<ExamesRegistradoXML>)SerializerExamesRegistrado.Deserialize(sr);
 
-                        if (x != null)
+                        if (ListExamesIntegradosXML != null)
                         {
-                            foreach (var item in x)
+                            foreach (var item in ListExamesIntegradosXML)
                             {
                                 // Same rule as the other senders: one "OK" item is enough, and an
                                 // empty list or one with errors only returns false.

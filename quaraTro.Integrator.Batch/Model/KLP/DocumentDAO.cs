@@ -52,15 +52,13 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         /// </summary>
         public int DocumentSequence(Erro erro)
         {
-            int iReturn = 0;
             try
             {
                 using var conn = Conexao.MySqlConnection();
                 var SQL = "SELECT max_id FROM sys_id_create WHERE table_name = 'document'";
                 // If no 'document' row exists, row is null and 0 is returned.
                 dynamic row = conn.Query(SQL).FirstOrDefault();
-                iReturn = row?.max_id ?? 0;
-                return iReturn;
+                return row?.max_id ?? 0;
             }
             catch (MySqlException e)
             {
@@ -134,22 +132,13 @@ namespace quaraTro.Integrator.Batch.Model.KLP
         {
             try
             {
-                DocumentModel row = new DocumentModel();
                 using var conn = Conexao.MySqlConnection();
                 // The inner join means a document with no matching patient row also returns null,
                 // just like an unknown doc_id.
                 var SQL = "SELECT d.happen_time, d.p_id, p.outpatient_id AS p_HIS_check_id FROM document d, patient p WHERE d.p_id = p.p_id AND d.doc_id = @doc_id";
                 // p_HIS_check_id is filled from the patient's outpatient_id through the column
                 // alias, not from the document table.
-                row = conn.Query<DocumentModel>(SQL, new { doc_id }).FirstOrDefault();
-                if (row == null)
-                {
-                    return null;
-                }
-                else
-                {
-                    return row;
-                }
+                return conn.Query<DocumentModel>(SQL, new { doc_id }).FirstOrDefault();
             }
             catch (MySqlException e )
             {

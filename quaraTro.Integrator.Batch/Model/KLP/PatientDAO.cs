@@ -108,7 +108,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     {
                         var sqlQuery = "UPDATE sys_id_create SET max_id = @id WHERE table_name = 'patient'; ";
 
-                        RowsAffected = Convert.ToInt32(conexao.Execute(sqlQuery, parameters));
+                        RowsAffected = conexao.Execute(sqlQuery, parameters);
                     }
                 }
 

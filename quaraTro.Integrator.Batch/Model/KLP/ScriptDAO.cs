@@ -38,8 +38,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
             {
                 using (var conexao = Conexao.MySqlConnection())
                 {
-                    string Query = Script;
-                    conexao.Execute(Query);
+                    conexao.Execute(Script);
                     return true;
                 }
             }

@@ -147,7 +147,7 @@ namespace quaraTro.Integrator.Batch.Model.KLP
                     {
                         var sqlQuery = "UPDATE examespendentes SET STATUS_EXAME = @STATUS_EXAME, PACIENTE_ID = @PACIENTE_ID WHERE NR_PRESCRICAO = @NR_PRESCRICAO AND NR_SEQUENCIA = @NR_SEQUENCIA;";
 
-                        RowsAffected = Convert.ToInt32(conexao.Execute(sqlQuery, parameters));
+                        RowsAffected = conexao.Execute(sqlQuery, parameters);
                     }
                 }
 

@@ -187,7 +187,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                         LogBatch.LogConsole($"- Nº PRESCRIÇÂO: {e.NR_PRESCRICAO} SEQ.: {e.NR_SEQUENCIA} - Já Existente");
                     }
                 }
-                LogBatch.LogConsole($"- Retorno serviço (obterListaExamesPendentes) {Convert.ToString(adicionados)} registro(s) importados");
+                LogBatch.LogConsole($"- Retorno serviço (obterListaExamesPendentes) {adicionados} registro(s) importados");
             }
             else
             {
@@ -218,8 +218,8 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                     int patientSequence = patientDAO.PatientSequence(erro) + 1;
                     // Dates come as dd/MM/yyyy text. A value that fails to parse leaves
                     // DateTime.MinValue, with no error raised.
-                    DateTime dtNascimento; DateTime.TryParseExact(Convert.ToString(er.DT_NASCIMENTO), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtNascimento);
-                    DateTime dtMestruacao; DateTime.TryParseExact(Convert.ToString(er.DT_MESTRUACAO), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtMestruacao);
+                    DateTime dtNascimento; DateTime.TryParseExact(er.DT_NASCIMENTO, UtilFuncs.DATE_FORMAT, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtNascimento);
+                    DateTime dtMestruacao; DateTime.TryParseExact(er.DT_MESTRUACAO, UtilFuncs.DATE_FORMAT, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtMestruacao);
                     string? inpatientId = null;
 
                     // With no menstruation date on the order, it defaults to three months before
@@ -233,42 +233,42 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                     // falling back to DT_LIBERACAO_MEDICO. It stays null if both are empty.
                     if (!er.DT_LIBERACAO.IsNullOrEmpty())
                     {
-                        inpatientId = Convert.ToString(er.DT_LIBERACAO);
+                        inpatientId = er.DT_LIBERACAO;
                     }
                     else if (!er.DT_LIBERACAO_MEDICO.IsNullOrEmpty())
                     {
-                        inpatientId = Convert.ToString(er.DT_LIBERACAO_MEDICO);
+                        inpatientId = er.DT_LIBERACAO_MEDICO;
                     }
 
                     PatientModel patientModel = new()
                     {
                     p_id = Convert.ToString(patientSequence),
-                    name = Convert.ToString(er.NM_PACIENTE),
+                    name = er.NM_PACIENTE,
                     sex = "FEMININO",
                     birthday = dtNascimento,
-                    social_id = Convert.ToString(er.NR_CPF),
+                    social_id = er.NR_CPF,
                     outpatient_id = $"{er.NR_PRESCRICAO}|{er.NR_SEQUENCIA}",
                     inpatient_id = inpatientId,
                     max_times = 1,
                     last_time = DateTime.Now,
                     create_time = DateTime.Now,
                     create_operator = "0001",
-                    phone = Convert.ToString(er.NR_TELEFONE_RESP),
+                    phone = er.NR_TELEFONE_RESP,
                     update_time = DateTime.Now,
                     gravidaid = 0,
                     old_pid = "",
                     last_menses = dtMestruacao,
-                    p_HIS_id = Convert.ToString(er.NR_ATENDIMENTO)
+                    p_HIS_id = er.NR_ATENDIMENTO
                     };
                     int pacientesAdicionados = patientDAO.Add(patientModel, patientSequence, erro);
 
                     string? hospital_bed_no = null;
                     // An empty unit code leaves the bed number null rather than an empty string.
-                    if (!er.CD_UNIDADE.IsNullOrEmpty()) { hospital_bed_no = Convert.ToString(er.CD_UNIDADE); }
+                    if (!er.CD_UNIDADE.IsNullOrEmpty()) { hospital_bed_no = er.CD_UNIDADE; }
 
                     string? comment = "Cardiotocografia";
                     // An empty procedure description keeps the default comment "Cardiotocografia".
-                    if (!er.DS_PROCEDIMENTO.IsNullOrEmpty()) { comment = Convert.ToString(er.DS_PROCEDIMENTO); }
+                    if (!er.DS_PROCEDIMENTO.IsNullOrEmpty()) { comment = er.DS_PROCEDIMENTO; }
 
                     // The document is created only when this order's patient row was added, so an
                     // earlier failure left in the shared erro does not stop later orders.
@@ -308,9 +308,9 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                         };
 
                         documentDAO.Add(documentModel, documentSequence, erro);
-                        examesPendentesDAO.PatientPatch(patientSequence, Convert.ToString(er.NR_PRESCRICAO), Convert.ToString(er.NR_SEQUENCIA), Aguardando, erro);
+                        examesPendentesDAO.PatientPatch(patientSequence, er.NR_PRESCRICAO, er.NR_SEQUENCIA, Aguardando, erro);
 
-                        LogBatch.LogConsole($"- Nº PRESCRIÇÂO: {Convert.ToString(er.NR_PRESCRICAO)} SEQ.: {Convert.ToString(er.NR_SEQUENCIA)} - Aguardando Monitoramento");
+                        LogBatch.LogConsole($"- Nº PRESCRIÇÂO: {er.NR_PRESCRICAO} SEQ.: {er.NR_SEQUENCIA} - Aguardando Monitoramento");
                     }
                 }
             }

@@ -61,22 +61,21 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                                 string[] nrPrescrSeq = document.p_HIS_check_id.Split('|');
                                 var NR_PRESCRICAO = nrPrescrSeq[0].Trim();
                                 var NR_SEQUENCIA = nrPrescrSeq[1].Trim();
-                                if (examesPendentesDAO.ExamePendenteEnvio(NR_PRESCRICAO.ToString(), NR_SEQUENCIA.ToString(), _erro))
+                                if (examesPendentesDAO.ExamePendenteEnvio(NR_PRESCRICAO, NR_SEQUENCIA, _erro))
                                 {
                                     // If p_id is not numeric, pid stays 0 and that is what the
                                     // status update receives.
                                     int pid; Int32.TryParse(document.p_id, out pid);
                                     // The collection date sent is the document's happen_time, set
                                     // when the record was created, formatted as dd/MM/yyyy.
-                                    string WDT_TASY_COLETA = document.happen_time.ToString("dd/MM/yyyy");
+                                    string WDT_TASY_COLETA = document.happen_time.ToString(UtilFuncs.DATE_FORMAT);
                                     string? WTITULO_LAUDO = $"Resultado do exame, prescrição Nº: {NR_PRESCRICAO} - {NR_SEQUENCIA}";
                                     string? file64 = Convert.ToBase64String(File.ReadAllBytes(file));
-                                    bool result = true;
 
                                     // The collection date must be registered before the report is
                                     // sent. If registering it fails, the upload is skipped and the
                                     // file is retried next run.
-                                    result = service.RegistraDataColetaExame(NR_PRESCRICAO, NR_SEQUENCIA, WDT_TASY_COLETA, Variables.Wsuser, _erro);
+                                    bool result = service.RegistraDataColetaExame(NR_PRESCRICAO, NR_SEQUENCIA, WDT_TASY_COLETA, Variables.Wsuser, _erro);
                                     if (result)
                                     {
                                         result = service.EnviaExame(NR_PRESCRICAO, NR_SEQUENCIA, WDT_TASY_COLETA, WTITULO_LAUDO, file64, _erro);
@@ -84,7 +83,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
 
                                     if (result)
                                     {
-                                        result = examesPendentesDAO.PatientPatch(pid, Convert.ToString(NR_PRESCRICAO), Convert.ToString(NR_SEQUENCIA), Enviado, _erro);
+                                        result = examesPendentesDAO.PatientPatch(pid, NR_PRESCRICAO, NR_SEQUENCIA, Enviado, _erro);
                                     }
 
                                     // The code is cleared so the next file starts clean, but the
@@ -115,7 +114,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                                         }
                                         catch (Exception ex)
                                         {
-                                            DebugLog.GravaInfo($"- Nº PRESCRIÇÂO: {NR_PRESCRICAO} SEQ.: {NR_SEQUENCIA} - PDF - Erro excluindo: {ex.StackTrace.ToString()}");
+                                            DebugLog.GravaInfo($"- Nº PRESCRIÇÂO: {NR_PRESCRICAO} SEQ.: {NR_SEQUENCIA} - PDF - Erro excluindo: {ex.StackTrace}");
                                         }
                                     }
                                 }
@@ -126,7 +125,7 @@ namespace quaraTro.Integrator.Batch.Model.Tasy
                 catch (Exception ex)
                 {
                     string fileName = Path.GetFileNameWithoutExtension(file);
-                    DebugLog.GravaInfo($"Erro lendo arquivo: {fileName} - {ex.StackTrace.ToString()}");
+                    DebugLog.GravaInfo($"Erro lendo arquivo: {fileName} - {ex.StackTrace}");
                 }
 
             }
