@@ -23,14 +23,14 @@ namespace quaraTro.Integrator.Batch.Utils
         /// Any colour name other than "Blue" or "Red" falls back to white. The colour stays set for
         /// later console writes.
         /// </summary>
-        public static void WriteLog(string t, string c)
+        public static void WriteLog(string texto, string cor)
         {
             ConsoleColor corFonte;
-            if (c == "Blue")
+            if (cor == "Blue")
             {
                 corFonte = ConsoleColor.Blue;
             }
-            else if (c == "Red")
+            else if (cor == "Red")
             {
                 corFonte = ConsoleColor.Red;
             }
@@ -40,7 +40,7 @@ namespace quaraTro.Integrator.Batch.Utils
             }
 
             Console.ForegroundColor = corFonte;
-            Console.WriteLine(t);
+            Console.WriteLine(texto);
         }
 
         #endregion
